@@ -8,6 +8,9 @@ namespace Otd.Manufacture.Types.Tests
     /// </summary>
     public class ParameterTests
     {
+        /// <summary>
+        /// PointF and SizeF go both ways inside the virtual keys test.
+        /// </summary>
         [Fact]
         public void Geometry_RoundTrips()
         {
@@ -20,11 +23,6 @@ namespace Otd.Manufacture.Types.Tests
             Clixup.Otd.PointD otdPoint = Adapter.FromExpired(point);
             Assert.Equivalent(point, otdPoint, true);
             Assert.Equal(point, Adapter.ToExpired(otdPoint));
-
-            Clixup.Otd.PointF pointF = Fields.Distinct<Clixup.Otd.PointF>(1);
-            Assert.Equivalent(pointF, Adapter.ToExpired(pointF), true);
-            Clixup.Otd.SizeF size = Fields.Distinct<Clixup.Otd.SizeF>(1);
-            Assert.Equivalent(size, Adapter.ToExpired(size), true);
         }
 
         [Theory]
