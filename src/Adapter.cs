@@ -68,8 +68,8 @@ namespace Otd.Manufacture.Types
 
 
         /// <summary>
-        /// Despite its name this reads the device rectangle into the Otd one; it assigns MaxX twice
-        /// and never MaxY, so callers go through the public FromExpired overload instead.
+        /// Despite its name this reads the device rectangle into the Otd one, as the public
+        /// FromExpired overload does; callers go through that overload instead.
         /// </summary>
         private static Clixup.Otd.RectangleF ToExpired(Clixup.Device.RectangleF value)
         {
@@ -77,7 +77,7 @@ namespace Otd.Manufacture.Types
             result.MinX = value.MinX;
             result.MaxX = value.MaxX;
             result.MinY = value.MinY;
-            result.MaxX = value.MaxY;
+            result.MaxY = value.MaxY;
             return result;
         }
 
@@ -570,57 +570,57 @@ namespace Otd.Manufacture.Types
         }
 
         /// <summary>
-        /// Each section throws ArgumentException when its valid flag is non-zero, so conversion
-        /// only succeeds when every flag is zero; the checks run in field order, so the first
-        /// non-zero flag decides which throw is hit.
+        /// Each section throws ArgumentException when its valid flag is zero, so conversion only
+        /// succeeds when every section is marked valid; the checks run in field order, so the first
+        /// zero flag decides which throw is hit.
         /// </summary>
         public static Clixup.Device.CcbParam ToExpired(Clixup.Otd.CcbParameters value)
         {
             Clixup.Device.CcbParam result = Clixup.Device.CcbParam.Default;
-            if (value.CcbParametersValid.isBoardSNValid != 0)
+            if (value.CcbParametersValid.isBoardSNValid == 0)
             {
                 throw new ArgumentException();
             }
             result.BoardSN = Adapter.ToExpired(value.BoardSN);
 
-            if (value.CcbParametersValid.isCalibrationParameterValid!=0)
+            if (value.CcbParametersValid.isCalibrationParameterValid == 0)
             {
                 throw new ArgumentException();
             }
             result.CalibParam = Adapter.ToExpired(value.CalibrationParameterCollection);
 
-            if (value.CcbParametersValid.isCalibrationParameterTempValid != 0)
+            if (value.CcbParametersValid.isCalibrationParameterTempValid == 0)
             {
                 throw new ArgumentException();
             }
             result.CalibParamTemp = Adapter.ToExpired(value.CalibrationParameterCollectionTemp);
 
-            if (value.CcbParametersValid.isDeviceConfigValid != 0)
+            if (value.CcbParametersValid.isDeviceConfigValid == 0)
             {
                 throw new ArgumentException();
             }
             result.DeviceConfig = Adapter.ToExpired(value.DeviceConfig);
 
-            if (value.CcbParametersValid.isProductKeyValid != 0)
+            if (value.CcbParametersValid.isProductKeyValid == 0)
             {
                 throw new ArgumentException();
             }
             result.ProductKey = Adapter.ToExpired(value.ProductKey);
 
-            if (value.CcbParametersValid.isProductSNValid != 0)
+            if (value.CcbParametersValid.isProductSNValid == 0)
             {
                 throw new ArgumentException();
             }
             result.ProductSN = Adapter.ToExpired(value.ProductSN);
 
-            if (value.CcbParametersValid.isScreenParameterValid != 0)
+            if (value.CcbParametersValid.isScreenParameterValid == 0)
             {
                 throw new ArgumentException();
             }
             result.ScreenParam = Adapter.ToExpired(value.ScreenParameter);
 
 
-            if (value.CcbParametersValid.isVirtualKeyParameterValid != 0)
+            if (value.CcbParametersValid.isVirtualKeyParameterValid == 0)
             {
                 throw new ArgumentException();
             }

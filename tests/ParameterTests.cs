@@ -168,11 +168,11 @@ namespace Otd.Manufacture.Types.Tests
         [InlineData("isProductSNValid")]
         [InlineData("isScreenParameterValid")]
         [InlineData("isVirtualKeyParameterValid")]
-        public void CcbParameters_NonZeroValidFlagThrows(String flag)
+        public void CcbParameters_ZeroValidFlagThrows(String flag)
         {
             Clixup.Otd.CcbParameters value = CcbParameters();
             Object valid = value.CcbParametersValid;
-            valid.GetType().GetField(flag).SetValue(valid, (Byte)1);
+            valid.GetType().GetField(flag).SetValue(valid, (Byte)0);
             value.CcbParametersValid = (Clixup.Otd.CcbParametersValid)valid;
             Assert.Throws<ArgumentException>(() => Adapter.ToExpired(value));
         }
@@ -209,6 +209,7 @@ namespace Otd.Manufacture.Types.Tests
         private static Clixup.Otd.CcbParameters CcbParameters()
         {
             Clixup.Otd.CcbParameters result = new Clixup.Otd.CcbParameters();
+            result.CcbParametersValid = Fields.Distinct<Clixup.Otd.CcbParametersValid>(1);
             result.BoardSN.SN = "CCB-1";
             result.CalibrationParameterCollection = Clixup.Otd.CalibrationParameterCollection.Default;
             result.CalibrationParameterCollection.Used = 1;
