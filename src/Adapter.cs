@@ -858,10 +858,6 @@ namespace Otd.Manufacture.Types
             };
         }
 
-        /// <summary>
-        /// DefaultStartRow is assigned twice with the same value; the second assignment has no
-        /// further effect.
-        /// </summary>
         public static FcbModel FromExpired(BoardModel_FCB value)
         {
             if (value == null)
@@ -870,7 +866,6 @@ namespace Otd.Manufacture.Types
             }
             FcbModel result = new FcbModel();
             result.DefaultExposure = value.DefaultExposure;
-            result.DefaultStartRow = value.DefaultStartRow;
             result.DefaultLeftEdge = value.DefaultLeftEdge;
             result.DefaultPositionType = value.DefaultPositionType;
             result.DefaultRightEdge = value.DefaultRightEdge;
