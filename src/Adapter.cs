@@ -68,21 +68,6 @@ namespace Otd.Manufacture.Types
 
 
         /// <summary>
-        /// Despite its name this reads the device rectangle into the Otd one, as the public
-        /// FromExpired overload does; callers go through that overload instead.
-        /// </summary>
-        private static Clixup.Otd.RectangleF ToExpired(Clixup.Device.RectangleF value)
-        {
-            Clixup.Otd.RectangleF result = Clixup.Otd.RectangleF.Default;
-            result.MinX = value.MinX;
-            result.MaxX = value.MaxX;
-            result.MinY = value.MinY;
-            result.MaxY = value.MaxY;
-            return result;
-        }
-
-
-        /// <summary>
         /// Only the data field is copied; every other camera parameter field keeps the Otd default.
         /// </summary>
         public static Clixup.Otd.CameraParameter FromExpired(Clixup.Device.CameraParam value)
